@@ -3,7 +3,7 @@ using UnityEngine;
 
 namespace UltraJetpack
 {
-    [BepInPlugin("NormeRex.Ultrakill.UltraMines", "UltraMines", "1.0.0")]
+    [BepInPlugin(pluginGuid, pluginName, pluginVersion)]
     public class UltraJetpack : BaseUnityPlugin
     {
         GameObject Player;
